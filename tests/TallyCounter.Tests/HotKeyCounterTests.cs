@@ -48,15 +48,20 @@ namespace TallyCounter.Tests
             }
         }
 
-        private static void Run(string file, string arguments)
+        /// <summary>Types keys into the form and waits until its key monitor has caught keyDowns more.</summary>
+        private void Press(string keys, int keyDowns)
         {
-            Process.Start(new ProcessStartInfo(file, arguments) { UseShellExecute = false }).WaitForExit();
+            string caught = "Keys caught: " + (KeysCaught() + keyDowns);
+            string arguments = "search --name \"^" + form.Text + "$\" windowfocus --sync key " + keys;
+            Process.Start(new ProcessStartInfo("xdotool", arguments) { UseShellExecute = false }).WaitForExit();
+            Pump(() => form.lblTotalKeypresses.Text == caught);
+            Assert.Equal(caught, form.lblTotalKeypresses.Text);
         }
 
-        private void Press(string keys)
+        private int KeysCaught()
         {
-            Run("xdotool", "search --name \"^" + form.Text + "$\" windowfocus --sync key " + keys);
-            Pump(() => false.Equals(true));
+            string text = form.lblTotalKeypresses.Text;
+            return text.StartsWith("Keys caught: ") ? int.Parse(text.Substring(13)) : 0;
         }
 
         /// <summary>Answers the next modal box (the Set input box) with text, then clicks its OK.</summary>
@@ -140,12 +145,12 @@ namespace TallyCounter.Tests
         [Fact]
         public void HotKeysCountWithTheirModifiers()
         {
-            Press("F5 F5 F6");
+            Press("F5 F5 F6", 3);
             Assert.Equal("1", form.lblCounter.Text);
             form.cbKeyMod1.SelectedIndex = form.cbKeyMod1.FindString("Shift");
-            Press("F5");
+            Press("F5", 1);
             Assert.Equal("1", form.lblCounter.Text);
-            Press("shift+F5");
+            Press("shift+F5", 2);
             Assert.Equal("2", form.lblCounter.Text);
         }
 
@@ -153,7 +158,7 @@ namespace TallyCounter.Tests
         public void FocusedHotKeyFieldRecordsKeyAndModifier()
         {
             form.txtDecrease.Focus();
-            Press("ctrl+F8");
+            Press("ctrl+F8", 2);
             Assert.Equal(119, Convert.ToInt32(form.txtDecrease.Tag));
             Assert.Equal("Control", form.cbKeyMod2.Text);
         }
@@ -163,14 +168,13 @@ namespace TallyCounter.Tests
         {
             form.btExpand.PerformClick();
             Assert.Equal(520, form.Width);
-            Press("a");
-            Assert.Equal("Keys caught: 1", form.lblTotalKeypresses.Text);
+            Press("a", 1);
 
             form.btResetHook.PerformClick();
             form.tim.Tag = 120;
             Pump(() => Convert.ToInt32(form.tim.Tag) == 0);
             Assert.Equal("Keyboiard status: True", form.lblKLStatus.Text);
-            Press("F5");
+            Press("F5", 1);
             Assert.Equal("1", form.lblCounter.Text);
 
             form.btExpand.PerformClick();
