@@ -63,6 +63,7 @@ namespace TallyCounter
 
         private void menuItemOpenConfig_Click(object sender, RoutedEventArgs e)
         {
+            Configuration previousConfig = Config;
             try
             {
                 OpenFileDialog dialog = new OpenFileDialog();
@@ -82,13 +83,15 @@ namespace TallyCounter
                         Config = (Configuration)serializer.Deserialize(reader);
                     }
                     // The grid is rebuilt before the path is recorded. If rebuilding throws, the
-                    // catch runs and ConfigFilePath keeps the previous file.
+                    // catch puts the previous layout back, and ConfigFilePath keeps the previous
+                    // file.
                     UpdateMatrix();
                     ConfigFilePath = dialog.FileName;
                 }
             }
             catch (Exception ex)
             {
+                Config = previousConfig;
                 MessageBox.Show("設定ファイルのオープンに失敗しました。\r\n\r\n" + ex.Message, "エラー", MessageBoxButton.OK, MessageBoxImage.Error);
             }
         }
