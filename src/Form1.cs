@@ -67,7 +67,7 @@ namespace TallyCounter
 			try {
 				KL.Enabled = false;
 				KL = null;
-			} catch (Exception ex) {
+			} catch (Exception) {
 			}
 			
 		}
@@ -141,20 +141,17 @@ namespace TallyCounter
 		
 		private void KLKeyUp(object sender, KeyEventArgs e)
 		{
-			switch (e.KeyValue) {
-				case 0xA0   :
-				case 0xA1   :
-					//'Shitf
+			switch (e.KeyCode) {
+				case Keys.LShiftKey:
+				case Keys.RShiftKey:
 					chkShift.Checked = false;
 					break;
-				case 0xA2   :
-				case 0xA3   :
-					//'CTRL
+				case Keys.LControlKey:
+				case Keys.RControlKey:
 					chkControl.Checked = false;
 					break;
-				case 0xA4   :
-				case 0xA5   :
-					//'ALT
+				case Keys.LMenu:
+				case Keys.RMenu:
 					chkAlt.Checked = false;
 					break;
 			}
@@ -175,17 +172,17 @@ namespace TallyCounter
 			if (cbKeyMod2.Text == GetModStr() & (Convert.ToInt32(txtDecrease.Tag) == e.KeyValue))
 				btRemove.PerformClick();
 			
-			switch (e.KeyValue) {
-				case 0xA0   :
-				case 0xA1   :
+			switch (e.KeyCode) {
+				case Keys.LShiftKey:
+				case Keys.RShiftKey:
 					chkShift.Checked = true;
 					break;
-				case 0xA2   :
-				case 0xA3   :
+				case Keys.LControlKey:
+				case Keys.RControlKey:
 					chkControl.Checked = true;
 					break;
-				case 0xA4   :
-				case 0xA5   :
+				case Keys.LMenu:
+				case Keys.RMenu:
 					chkAlt.Checked = true;
 					break;
 			}
@@ -241,7 +238,7 @@ namespace TallyCounter
 			
 			try {
 				KL.Stop();
-			} catch (Exception ex) {
+			} catch (Exception) {
 			}
 			
 			
@@ -295,7 +292,7 @@ namespace TallyCounter
 					InitMKAM();
 				}
 			}
-			catch (Exception ex) {
+			catch (Exception) {
 				
 			}
 		}
