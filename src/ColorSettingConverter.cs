@@ -23,8 +23,7 @@ namespace TallyCounter
             }
             try
             {
-                string colorString = (string)value;
-                return ConfigurationTool.ParseColorString(colorString);
+                return ConfigurationTool.ParseColorString((string)value);
             }
             catch (Exception ex)
             {

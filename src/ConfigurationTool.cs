@@ -152,14 +152,10 @@ namespace TallyCounter
         /// </summary>
         public static Color ParseColorString(string strValue)
         {
-            string alphaText = strValue.Substring(1, 2);
-            string redText = strValue.Substring(3, 2);
-            string greenText = strValue.Substring(5, 2);
-            string blueText = strValue.Substring(7, 2);
-            byte alpha = byte.Parse(alphaText, NumberStyles.AllowHexSpecifier);
-            byte red = byte.Parse(redText, NumberStyles.AllowHexSpecifier);
-            byte green = byte.Parse(greenText, NumberStyles.AllowHexSpecifier);
-            byte blue = byte.Parse(blueText, NumberStyles.AllowHexSpecifier);
+            byte alpha = byte.Parse(strValue.Substring(1, 2), NumberStyles.AllowHexSpecifier);
+            byte red = byte.Parse(strValue.Substring(3, 2), NumberStyles.AllowHexSpecifier);
+            byte green = byte.Parse(strValue.Substring(5, 2), NumberStyles.AllowHexSpecifier);
+            byte blue = byte.Parse(strValue.Substring(7, 2), NumberStyles.AllowHexSpecifier);
             return Color.FromArgb(alpha, red, green, blue);
         }
     }

@@ -278,13 +278,10 @@ namespace TallyCounter
         {
             try
             {
-                int rowIndex = 0;
-                int columnIndex = 0;
-                DependencyObject source = (DependencyObject)e.OriginalSource;
-                DataGridCell gridCell = this.FindParentObjectByType<DataGridCell>(source);
-                columnIndex = this.dataGridMatrix.Columns.IndexOf(gridCell.Column);
+                DataGridCell gridCell = this.FindParentObjectByType<DataGridCell>((DependencyObject)e.OriginalSource);
+                int columnIndex = this.dataGridMatrix.Columns.IndexOf(gridCell.Column);
                 DataGridRow gridRow = this.FindParentObjectByType<DataGridRow>(gridCell);
-                rowIndex = this.dataGridMatrix.ItemContainerGenerator.IndexFromContainer(gridRow);
+                int rowIndex = this.dataGridMatrix.ItemContainerGenerator.IndexFromContainer(gridRow);
                 return Config.Status[rowIndex].Cell[columnIndex];
             }
             catch (Exception ex)
@@ -485,22 +482,18 @@ namespace TallyCounter
             {
                 XmlDocument doc = new XmlDocument();
                 doc.XmlResolver = null;
-                XmlNode rootNode = null;
-                XmlNode logNode = null;
-                XmlNode childNode = null;
                 string timeStamp = DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss");
-                string check = bCheck ? "1" : "0";
 
                 // Reads the whole log, appends one Log element, then rewrites the file from offset
                 // 0. Every entry rewrites the full document.
                 doc.Load(LogFileStream);
 
-                logNode = doc.CreateElement("Log");
+                XmlNode logNode = doc.CreateElement("Log");
                 XmlAttribute timeStampAttribute = doc.CreateAttribute("TimeStamp");
                 logNode.Attributes.SetNamedItem(timeStampAttribute);
                 timeStampAttribute.Value = timeStamp;
 
-                childNode = doc.CreateElement("TrueCount");
+                XmlNode childNode = doc.CreateElement("TrueCount");
                 childNode.InnerXml = trueCount.ToString();
                 logNode.AppendChild(childNode);
 
@@ -509,12 +502,12 @@ namespace TallyCounter
                 logNode.AppendChild(childNode);
 
                 childNode = doc.CreateElement("Check");
-                childNode.InnerXml = check;
+                childNode.InnerXml = bCheck ? "1" : "0";
                 logNode.AppendChild(childNode);
 
                 // The root was created by buttonStartLogging_Click. If the file lacks it, this
                 // throws and the catch shows an error.
-                rootNode = doc.SelectSingleNode("TallyCount");
+                XmlNode rootNode = doc.SelectSingleNode("TallyCount");
                 rootNode.AppendChild(logNode);
 
                 LogFileStream.Seek(0, SeekOrigin.Begin);

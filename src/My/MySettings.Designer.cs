@@ -33,8 +33,7 @@ namespace TallyCounter.My
             {
                 if (!addedHandler)
                 {
-                    object obj = addedHandlerLockObject;
-                    lock (obj)
+                    lock (addedHandlerLockObject)
                     {
                         if (!addedHandler)
                         {
