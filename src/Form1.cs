@@ -199,7 +199,7 @@ namespace TallyCounter
 				txtDecrease.Tag = e.KeyValue;
 				txtDecrease.Text = e.KeyData.ToString();
 				
-				cbKeyMod2.SelectedIndex = cbKeyMod1.FindString(GetModStr());
+				cbKeyMod2.SelectedIndex = cbKeyMod2.FindString(GetModStr());
 			}
 		}
 		
